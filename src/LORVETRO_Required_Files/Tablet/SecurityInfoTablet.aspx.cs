@@ -12,7 +12,7 @@ using LORVETRO.TradingBL;
 using TradingConstants = LORVETRO.TradingBL.TradingConstants;
 using LORVETRO;
 
-public partial class Tablet_SecurityInfoTablet : LORVETRO.BasePage
+public partial class Tablet_SecurityInfoTablet : FT.BasePage
 {
     string strScripDetails = string.Empty;
     protected string strPageTitle = string.Empty;
@@ -173,11 +173,6 @@ public partial class Tablet_SecurityInfoTablet : LORVETRO.BasePage
 
 
 
-    protected void btnSubmit_Click(System.Object sender, System.EventArgs e)
-    {
-
-    }
-
     private void PopulateSecurityInfo(string strMarketSegmentID, string strScripTokenID, string strExchangeName, string strScripDescription)
     {
         try
@@ -209,7 +204,7 @@ public partial class Tablet_SecurityInfoTablet : LORVETRO.BasePage
                 if (strExchangeName.Equals("BSE") || strExchangeName.Equals("NSE") || strExchangeName.Equals("NSEL") || strExchangeName.Equals("MSE") || strExchangeName.Equals("DSE") || strExchangeName.Equals("NSE-OTS") || strExchangeName.Equals("MSE-FIM"))
                 {
                     this.strPageTitle = this.strPageTitle + " - " + strScripDescription;
-                    int mappedExchSegId = CommonMethods.GetMappedMarketSegmentId(Convert.ToInt32(strMarketSegmentID));
+                    int mappedExchSegId = GetMappedMarketSegmentId(Convert.ToInt32(strMarketSegmentID));
 
                     DataSet dSet = Scrip.GetSecurityInfoData(LORVETRO.SessionManager.GetLoggedinUser.UserInfo.OMConString, mappedExchSegId, Convert.ToInt32(strScripTokenID));
                     if (dSet.Tables[0] != null)
@@ -272,7 +267,7 @@ public partial class Tablet_SecurityInfoTablet : LORVETRO.BasePage
                             }
                             else
                             {
-                                this.tdStartDate.InnerText = CommonMethods.FormatDate(Convert.ToDouble(dRow["nBookClosureStartDate"]), "ddMMMyyyy").Trim();
+                                this.tdStartDate.InnerText = ConvertToDate(Convert.ToDouble(dRow["nBookClosureStartDate"]), "ddMMMyyyy").Trim();
                             }
                             if (dRow["nBookClosureEndDate"].ToString().Trim().Equals("0"))
                             {
@@ -280,7 +275,7 @@ public partial class Tablet_SecurityInfoTablet : LORVETRO.BasePage
                             }
                             else
                             {
-                                this.tdEndDate.InnerText = CommonMethods.FormatDate(Convert.ToDouble(dRow["nBookClosureEndDate"]), "ddMMMyyyy").Trim();
+                                this.tdEndDate.InnerText = ConvertToDate(Convert.ToDouble(dRow["nBookClosureEndDate"]), "ddMMMyyyy").Trim();
                             }
 
                             this.tdPreOpen.InnerText = dRow["nNormal_SecurityStatus"].ToString().Trim();
@@ -307,7 +302,7 @@ public partial class Tablet_SecurityInfoTablet : LORVETRO.BasePage
                             }
                             else
                             {
-                                this.tdExDate.InnerText = CommonMethods.FormatDate(Convert.ToDouble(dRow["nExDate"]), "ddMMMyyyy");
+                                this.tdExDate.InnerText = ConvertToDate(Convert.ToDouble(dRow["nExDate"]), "ddMMMyyyy");
                             }
                             this.tdPurpose.InnerText = dRow["sRemarks"].ToString().Trim();
 

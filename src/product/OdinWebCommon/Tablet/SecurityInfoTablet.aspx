@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SecurityInfoTablet.aspx.cs" Inherits="Tablet_SecurityInfoTablet"
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SecurityInfoTablet.aspx.cs" Inherits="Tablet_SecurityInfoTablet"
     ValidateRequest="false" EnableEventValidation="false" %>
 
 <%@ Register Src="~/UserControls/PageMenuMUC.ascx" TagPrefix="UC1" TagName="PageMenuMUC" %>

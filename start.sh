@@ -10,7 +10,7 @@ RUN=$PWD/.run
 mkdir -p "$RUN/tmp"
 
 service postgresql start >/dev/null
-su postgres -c "psql -q -v ON_ERROR_STOP=1" < "$SITE/App_Data/OdinWeb.sql" 2>&1 | grep -v NOTICE || true
+su postgres -c "PGOPTIONS='-c client_min_messages=warning' psql -q -v ON_ERROR_STOP=1" < "$SITE/App_Data/OdinWeb.sql"
 dotnet build src/OdinWebCommon.csproj -nologo -v q
 
 for pidfile in "$RUN/fastcgi.pid" "$RUN/nginx.pid"; do

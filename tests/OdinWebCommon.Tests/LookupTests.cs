@@ -72,6 +72,10 @@ namespace OdinWebCommon.Tests
 
             Assert.Equal(new[] { "BSE" }, Markets(page));
             Assert.Contains("<span id=\"LookupUC_lblErrMsg\" class=\"error\">BSE login not allowed</span>", page);
+
+            page = new Site().Get("?LOGINALLOWEDERROR=Login+not+allowed", Site.TabletAgent);
+            Assert.Equal(new[] { "", "NSE", "BSE", "MSE", "MSE-FIM" }, Markets(page));
+            Assert.Contains("class=\"error\">Login not allowed</span>", page);
         }
 
         private static string[] Markets(string page)

@@ -130,9 +130,9 @@ public partial class Tablet_SecurityInfoTablet : FT.BasePage
                 Label errorMsg = (Label)LookupUC.FindControl("lblErrMsg");
                 if (Request["LOGINALLOWEDERROR"] != null)
                 {
-                    errorMsg.Text = HttpUtility.HtmlEncode(Request.QueryString["LOGINALLOWEDERROR"].ToString());
+                    errorMsg.Text = HttpUtility.HtmlEncode(Request["LOGINALLOWEDERROR"].ToString());
 
-                    LookupUC.RequestMarketSegment = ViewState["MarketType"].ToString();
+                    LookupUC.RequestMarketSegment = Convert.ToString(ViewState["MarketType"]);
                 }
                 else
                 {

@@ -17,7 +17,7 @@ public partial class Tablet_SecurityInfoTablet : FT.BasePage
     string strScripDetails = string.Empty;
     protected string strPageTitle = string.Empty;
     protected string strExAllowed = string.Empty;
-    protected string strOrderType = string.Empty;
+    protected string strMarketType = string.Empty;
     public string strQuoteSymbol = string.Empty;
     protected string strCSS = string.Empty;
 
@@ -122,9 +122,9 @@ public partial class Tablet_SecurityInfoTablet : FT.BasePage
 
                 if (Request.QueryString["ReqMktSeg"] != null)
                 {
-                    strOrderType = Request.QueryString["ReqMktSeg"].ToString();
-                    LookupUC.RequestMarketSegment = strOrderType;
-                    ViewState.Add("MarketType", strOrderType);
+                    strMarketType = Request.QueryString["ReqMktSeg"].ToString();
+                    LookupUC.RequestMarketSegment = strMarketType;
+                    ViewState.Add("MarketType", strMarketType);
                 }
 
                 Label errorMsg = (Label)LookupUC.FindControl("lblErrMsg");

@@ -546,8 +546,7 @@ public partial class Tablet_SecurityInfoTablet : FT.BasePage
     {
         string retVal = "01/01/1980 00:00:00";
         DateTime dt = DateTime.Parse(retVal);
-        double sec = System.Convert.ToDouble(seconds);
-        string strRet = dt.AddSeconds(sec).ToString(strFormat);
+        string strRet = dt.AddSeconds(seconds).ToString(strFormat);
 
         return strRet.Trim();
     }

@@ -9,10 +9,10 @@ namespace OdinWebCommon.Tests
     /// </summary>
     public class LookupTests
     {
-        private static string Pick(string token, string segmentId, out string listed)
+        private static string Pick(string token, string segmentId)
         {
             Site site = new Site();
-            listed = site.Get("?quoteSymbol=t");
+            string listed = site.Get("?quoteSymbol=t");
             return site.PostBack(listed, new Dictionary<string, string>
             {
                 { "hidSelToken", token }, { "hidSelSegId", segmentId }, { "hdnConcatValues", token + "$" + segmentId }, { "btnSubmit", "" }
@@ -32,15 +32,14 @@ namespace OdinWebCommon.Tests
         [Fact]
         public void PickedScripShowsItsInformationWithTheAuctionRowsOnlyForPreOpen()
         {
-            string listed;
-            string page = Pick("2885", "1", out listed);
+            string page = Pick("2885", "1");
             Assert.Equal("RELIANCE INDUSTRIES LTD", Site.Cell(page, "tdSecurityName"));
             Assert.Equal("0.05", Site.Cell(page, "tdPriceTick"));
             Assert.Equal("13,532,472,634.00", Site.Cell(page, "tdIssuedCapital"));
             Assert.Equal("Yes", Site.Cell(page, "tdAuction"));
             Assert.Equal("No", Site.Cell(page, "tdPCA"));
 
-            page = Pick("532540", "3", out listed);
+            page = Pick("532540", "3");
             Assert.Equal("TATA CONSULTANCY SERVICES LTD", Site.Cell(page, "tdSecurityName"));
             Assert.Equal("Disable", Site.Cell(page, "tdPreOpen"));
             Assert.Null(Site.Cell(page, "tdAuction"));
@@ -51,8 +50,7 @@ namespace OdinWebCommon.Tests
         [Fact]
         public void PickedUnknownSecurityCodeIsNotAvailable()
         {
-            string listed;
-            Assert.Contains("Result Not Available", Pick("424242", "1", out listed));
+            Assert.Contains("Result Not Available", Pick("424242", "1"));
         }
 
         [Fact]
